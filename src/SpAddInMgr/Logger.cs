@@ -37,10 +37,13 @@ namespace SpAddInMgr
 
                 string sspath = edmUtil.readEpdmDictionary("SpAddInMgr", "LogPath", ref edmVault5);
 
-                // edmVault5 is dereferenced here and below, so the default null vault makes the
-                // constructor throw.
-                m_util.setRegValue("LogPath", sspath, SpUtils.Utils.sp_reg.culm, edmVault5.Name);
-                m_util.setRegValue("LAST_USED_VAULT", edmVault5.Name, SpUtils.Utils.sp_reg.cu);
+                // Without a vault there is no vault name to store these under, so the log goes
+                // to the folder of the last used vault.
+                if (edmVault5 != null)
+                {
+                    m_util.setRegValue("LogPath", sspath, SpUtils.Utils.sp_reg.culm, edmVault5.Name);
+                    m_util.setRegValue("LAST_USED_VAULT", edmVault5.Name, SpUtils.Utils.sp_reg.cu);
+                }
 
                 // Runs last so the log file path is set after LogPath has been stored for this
                 // vault.

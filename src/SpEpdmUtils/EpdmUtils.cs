@@ -561,8 +561,7 @@ namespace SpEpdmUtils
             string configName = "";
             bool justThis = false;
             // This walks all levels of the tree without recursion by passing true. refTree is
-            // replaced by each child, so VersionRef is read from the child just returned. bRet is
-            // never set to true here, so callers get false even when entries were found.
+            // replaced by each child, so VersionRef is read from the child just returned.
             var edmpos = refTree.GetFirstChildPosition(ref configName, true, justThis, version);
             while (!edmpos.IsNull)
             {
@@ -573,6 +572,7 @@ namespace SpEpdmUtils
                     filesVers[referenceTest.FoundPath] = refTree.VersionRef;
                 }
             }
+            bRet = true;
             return bRet;
         }
         internal bool getFileReferences(ref IEdmVault8 vault, string mainFile, out Dictionary<string, string> filesInConfigs, bool newestVersion = true)
@@ -633,6 +633,7 @@ namespace SpEpdmUtils
                     filesInConfigs[referenceTest.FoundPath] = refConfigName;
                 }
             }
+            bRet = true;
             return bRet;
         }
 
@@ -781,8 +782,8 @@ namespace SpEpdmUtils
         }
 
         /// <summary>
-        /// Lists the files joined to mainFile by custom references, without duplicates. The return
-        /// value is never set to true.
+        /// Lists the files joined to mainFile by custom references, without duplicates. It returns
+        /// true once the file was found.
         /// </summary>
         internal bool GetCustomReferences(ref IEdmVault8 vault, string mainFile, out List<string> refFilesList)
         {
@@ -833,6 +834,7 @@ namespace SpEpdmUtils
 
 
 
+            bRet = true;
             return bRet;
         }
 
