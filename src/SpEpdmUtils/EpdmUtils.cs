@@ -639,15 +639,19 @@ namespace SpEpdmUtils
 
         /// <summary>
         /// Only direct references of parentFile are searched. Paths are compared ignoring case
-        /// under the current culture.
+        /// under the current culture. Those references also hold the drawings that reference a
+        /// parentFile that is no drawing; such drawings are its parents and never count as children.
         /// </summary>
         internal bool CheckIsChildOf(ref IEdmVault8 vault, string filePath, string parentFile, bool newestVersion)
         {
             bool isExists = false;
             var refFilePaths = new List<string>();
             getDirectReferences(ref vault, parentFile, out refFilePaths, newestVersion);
+            var parentIsDrawing = Path.GetExtension(parentFile).ToUpper() == ".SLDDRW";
             foreach (var path in refFilePaths)
             {
+                if (!parentIsDrawing && Path.GetExtension(path).ToUpper() == ".SLDDRW")
+                    continue;
                 if (string.Equals(path, filePath, StringComparison.CurrentCultureIgnoreCase))
                 {
                     isExists = true;

@@ -103,6 +103,8 @@ namespace SpAddInMgr.Tests
             Assert.Equal(Paths("asm.SLDDRW", "part1.SLDPRT", "sub.SLDASM"), files);
             Assert.True(_epdmUtils.CheckIsChildOf(ref v8, _paths["part1.SLDPRT"].ToUpper(), _paths["asm.SLDASM"], true));
             Assert.False(_epdmUtils.CheckIsChildOf(ref v8, _paths["part2.SLDPRT"], _paths["asm.SLDASM"], true));
+            // asm.SLDDRW is in the list as a drawing of asm, but it is asm's parent, not its child.
+            Assert.False(_epdmUtils.CheckIsChildOf(ref v8, _paths["asm.SLDDRW"], _paths["asm.SLDASM"], true));
         }
 
         [Fact]
