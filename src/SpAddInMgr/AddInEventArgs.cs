@@ -6,7 +6,7 @@ namespace SpAddInMgr
     /// <summary>
     /// Event arguments for AddIn events
     /// </summary>
-    [Serializable()]
+    [Serializable]
     public class AddInEventArgs : EventArgs
     {
         /// <summary>
@@ -73,7 +73,7 @@ namespace SpAddInMgr
         /// </summary>
         public int CmdID;
         /// <summary>
-        /// COmmand types defined in AddInCmdInfo.CmdTypes
+        /// Command types defined in AddInCmdInfo.CmdTypes
         /// </summary>
         public CmdTypes CmdType;
         /// <summary>

@@ -1,13 +1,8 @@
 using System;
-using System.Reflection;
 
 
 namespace SpAddInMgr
 {
-    using MethodInfo = System.Reflection.MethodInfo;
-    using Type = System.Type;
-
-
     public class Logger
     {
 
@@ -35,13 +30,13 @@ namespace SpAddInMgr
                 edmUtil = new SpEpdmUtils.EpdmUtils(logName, logName);
                 m_util = new SpUtils.Utils(logName, logName);
 
-                string sspath = edmUtil.readEpdmDictionary("SpAddInMgr", "LogPath", ref edmVault5);
+                string logPath = edmUtil.readEpdmDictionary("SpAddInMgr", "LogPath", ref edmVault5);
 
                 // Without a vault there is no vault name to store these under, so the log goes
                 // to the folder of the last used vault.
                 if (edmVault5 != null)
                 {
-                    m_util.setRegValue("LogPath", sspath, SpUtils.Utils.sp_reg.culm, edmVault5.Name);
+                    m_util.setRegValue("LogPath", logPath, SpUtils.Utils.sp_reg.culm, edmVault5.Name);
                     m_util.setRegValue("LAST_USED_VAULT", edmVault5.Name, SpUtils.Utils.sp_reg.cu);
                 }
 
@@ -63,11 +58,9 @@ namespace SpAddInMgr
 
             // The level is mapped by member name, so every LOGLEVEL name must also exist in
             // SpUtils.Utils.eLogLevel or Enum.Parse throws.
-            var type_ = (SpUtils.Utils.eLogLevel)Enum.Parse(typeof(SpUtils.Utils.eLogLevel), type.ToString());
+            var level = (SpUtils.Utils.eLogLevel)Enum.Parse(typeof(SpUtils.Utils.eLogLevel), type.ToString());
 
-            m_util.add_log(source, type_, buffer);
-
-            return;
+            m_util.add_log(source, level, buffer);
         }
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.Remoting.Contexts;
 using System.Windows.Forms;
 
 namespace SpAddInMgr
