@@ -303,8 +303,7 @@ namespace SpEpdmUtils
         /// </summary>
         internal string readEpdmDictionary(string dictionaryName, string dictKeyName, string vaultName, string userName = "", string userPwd = "")
         {
-            IEdmVault8 v8;
-            v8 = (IEdmVault8)new EdmVault5();
+            IEdmVault8 v8 = (IEdmVault8)new EdmVault5();
             if (userName != "")
             {
                 v8.Login(userName, userPwd, vaultName);
@@ -447,12 +446,7 @@ namespace SpEpdmUtils
             }
             foreach (var entry in entries)
             {
-                var name = entry.Key;
-                var value = entry.Value;
-                if (dict != null)
-                {
-                    dict.StringSetAt(name, value);
-                }
+                dict.StringSetAt(entry.Key, entry.Value);
             }
         }
 
@@ -522,7 +516,7 @@ namespace SpEpdmUtils
             filesVers = new Dictionary<string, int>();
             if (vault == null || !vault.IsLoggedIn)
             {
-                _util.add_log(Utils.eLogLevel.eLogLevelError, string.Format("vault is null"));
+                _util.add_log(Utils.eLogLevel.eLogLevelError, "vault is null");
                 return bRet;
             }
             IEdmFile5 aFile = null;
@@ -536,7 +530,7 @@ namespace SpEpdmUtils
 
                 try
                 {
-                    aFile = (vault.GetFileFromPath(mainFile, out aFolder));
+                    aFile = vault.GetFileFromPath(mainFile, out aFolder);
                     mTestProp = true;
                 }
                 catch { }
@@ -556,8 +550,7 @@ namespace SpEpdmUtils
             }
             // A local version of 0 or less is treated as 0, which asks for the latest version.
             if (version < 0) version = 0;
-            var refTreeStart = aFile.GetReferenceTree(aFolder.ID, version);
-            var refTree = refTreeStart;
+            var refTree = aFile.GetReferenceTree(aFolder.ID, version);
             string configName = "";
             bool justThis = false;
             // This walks all levels of the tree without recursion by passing true. refTree is
@@ -581,7 +574,7 @@ namespace SpEpdmUtils
             filesInConfigs = new Dictionary<string, string>();
             if (vault == null || !vault.IsLoggedIn)
             {
-                _util.add_log(Utils.eLogLevel.eLogLevelError, string.Format("vault is null"));
+                _util.add_log(Utils.eLogLevel.eLogLevelError, "vault is null");
                 return bRet;
             }
             IEdmFile5 aFile = null;
@@ -592,7 +585,7 @@ namespace SpEpdmUtils
 
                 try
                 {
-                    aFile = (vault.GetFileFromPath(mainFile, out aFolder));
+                    aFile = vault.GetFileFromPath(mainFile, out aFolder);
                     mTestProp = true;
                 }
                 catch { }
@@ -611,14 +604,13 @@ namespace SpEpdmUtils
                 version = aFile.GetLocalVersionNo(ref folderId);
             }
             if (version < 0) version = 0;
-            var refTreeStart = (IEdmReference9)(aFile.GetReferenceTree(aFolder.ID, version));
-            var refTree = refTreeStart;
+            var refTree = (IEdmReference9)aFile.GetReferenceTree(aFolder.ID, version);
             string configName = "";
             bool justThis = false;
             var edmpos = refTree.GetFirstChildPosition(ref configName, true, justThis, version);
             while (!edmpos.IsNull)
             {
-                var referenceTest = (IEdmReference9)(refTree.GetNextChild(edmpos));
+                var referenceTest = (IEdmReference9)refTree.GetNextChild(edmpos);
                 var refConfigName = referenceTest.RefConfiguration;
                 // The reference configuration "@" is stored as null. A later reference to the same
                 // path can then overwrite it with a named configuration, but never the other way
@@ -681,7 +673,7 @@ namespace SpEpdmUtils
             files = new Dictionary<string, int>();
             if (vault == null || !vault.IsLoggedIn)
             {
-                _util.add_log(Utils.eLogLevel.eLogLevelError, string.Format("vault is null"));
+                _util.add_log(Utils.eLogLevel.eLogLevelError, "vault is null");
                 return bRet;
             }
 
@@ -694,7 +686,7 @@ namespace SpEpdmUtils
 
                 try
                 {
-                    aFile = (vault.GetFileFromPath(filePath, out aFolder));
+                    aFile = vault.GetFileFromPath(filePath, out aFolder);
                     mTestProp = true;
                 }
                 catch { }
@@ -726,7 +718,7 @@ namespace SpEpdmUtils
 
             _util.add_log(Utils.eLogLevel.eLogLevelService, string.Format("LoadTime {0}", loadTime));
 
-            _util.add_log(Utils.eLogLevel.eLogLevelInfo, string.Format("{0} files found ", files.Count.ToString()));
+            _util.add_log(Utils.eLogLevel.eLogLevelInfo, string.Format("{0} files found ", files.Count));
 
             bRet = true;
             return bRet;
@@ -746,16 +738,15 @@ namespace SpEpdmUtils
             var filePath = "";
             var fileName = "";
 
-            var vers = (newestVersion ? 0 : edmRef.VersionRef);
+            var vers = newestVersion ? 0 : edmRef.VersionRef;
             bool justThis = false;
 
-            var edmpos = (edmRef.GetFirstChildPosition(ref configName,
-                                                                       justThisRef, justThis, vers));
+            var edmpos = edmRef.GetFirstChildPosition(ref configName, justThisRef, justThis, vers);
 
 
             while (!edmpos.IsNull)
             {
-                var referenceTest = (edmRef.GetNextChild(edmpos));
+                var referenceTest = edmRef.GetNextChild(edmpos);
                 edmRef = referenceTest;
 
                 fileName = "";
@@ -802,7 +793,7 @@ namespace SpEpdmUtils
 
                 try
                 {
-                    aFile = (vault.GetFileFromPath(mainFile, out aFolder));
+                    aFile = vault.GetFileFromPath(mainFile, out aFolder);
                     mTestProp = true;
                 }
                 catch { }
@@ -855,7 +846,7 @@ namespace SpEpdmUtils
             filesVers = new Dictionary<string, int>();
             if (vault == null || !vault.IsLoggedIn)
             {
-                _util.add_log(Utils.eLogLevel.eLogLevelError, string.Format("vault is null"));
+                _util.add_log(Utils.eLogLevel.eLogLevelError, "vault is null");
                 return bRet;
             }
 
@@ -868,7 +859,7 @@ namespace SpEpdmUtils
 
                 try
                 {
-                    aFile = (vault.GetFileFromPath(mainFile, out aFolder));
+                    aFile = vault.GetFileFromPath(mainFile, out aFolder);
                     mTestProp = true;
                 }
                 catch { }
@@ -905,7 +896,7 @@ namespace SpEpdmUtils
 
             _util.add_log(Utils.eLogLevel.eLogLevelService, string.Format("LoadTime {0}", loadTime));
 
-            _util.add_log(Utils.eLogLevel.eLogLevelInfo, string.Format("{0} files found ", filesVers.Count.ToString()));
+            _util.add_log(Utils.eLogLevel.eLogLevelInfo, string.Format("{0} files found ", filesVers.Count));
 
             bRet = true;
             return bRet;
@@ -948,17 +939,16 @@ namespace SpEpdmUtils
 
             // A version of 0 asks for the newest references. Otherwise each child is expanded at
             // the version its parent refers to.
-            var vers = (newestVersion ? 0 : edmRef.VersionRef);
+            var vers = newestVersion ? 0 : edmRef.VersionRef;
             bool justThis = false;
 
 
 
-            var edmpos = (edmRef.GetFirstChildPosition(ref configName,
-                                                                       justThisRef, justThis, vers));
+            var edmpos = edmRef.GetFirstChildPosition(ref configName, justThisRef, justThis, vers);
 
             while (!edmpos.IsNull)
             {
-                var referenceTest = (edmRef.GetNextChild(edmpos));
+                var referenceTest = edmRef.GetNextChild(edmpos);
                 edmRef = referenceTest;
                 // The recursion has no depth limit of its own. checkedFiles only stops the parent
                 // scan from repeating, not the walk down into children.
@@ -1157,14 +1147,11 @@ namespace SpEpdmUtils
             try
             {
                 IEdmFile6 edmFile6 = null;
-                if (edmFile6 == null)
+                _util.add_log(Utils.eLogLevel.eLogLevelWarning, string.Format("File-ID = {0}, Folder-ID = {1}", edmRef.FileID, edmRef.FolderID));
+                var obj = edmRef.File.Vault.GetObject(EdmObjectType.EdmObject_File, edmRef.FileID);
+                if (obj != null)
                 {
-                    _util.add_log(Utils.eLogLevel.eLogLevelWarning, string.Format("File-ID = {0}, Folder-ID = {1}", edmRef.FileID, edmRef.FolderID));
-                    var obj = edmRef.File.Vault.GetObject(EdmObjectType.EdmObject_File, edmRef.FileID);
-                    if (obj != null)
-                    {
-                        edmFile6 = (IEdmFile6)obj;
-                    }
+                    edmFile6 = (IEdmFile6)obj;
                 }
 
                 if (edmFile6 != null)
@@ -1196,7 +1183,7 @@ namespace SpEpdmUtils
 
             if (!bRet)
             {
-                _util.add_log(Utils.eLogLevel.eLogLevelError, string.Format("Can't get filepath from IEdmReference5"));
+                _util.add_log(Utils.eLogLevel.eLogLevelError, "Can't get filepath from IEdmReference5");
             }
             return bRet;
         }
