@@ -521,20 +521,20 @@ namespace SpEpdmUtils
             }
             IEdmFile5 aFile = null;
             IEdmFolder5 aFolder = null;
-            bool mTestProp = false;
+            bool lookupDone = false;
             // GetFileFromPath is tried up to 10 times, 100 ms apart, so a file that briefly cannot
             // be read gets about one second to become available. After the first call that does
             // not throw, the loop stops even if it returned null.
-            for (int tt = 0; tt < 10; tt++)
+            for (int attempt = 0; attempt < 10; attempt++)
             {
 
                 try
                 {
                     aFile = vault.GetFileFromPath(mainFile, out aFolder);
-                    mTestProp = true;
+                    lookupDone = true;
                 }
                 catch { }
-                if (mTestProp) break;
+                if (lookupDone) break;
                 Thread.Sleep(100);
             }
             if (aFile == null)
@@ -558,11 +558,11 @@ namespace SpEpdmUtils
             var edmpos = refTree.GetFirstChildPosition(ref configName, true, justThis, version);
             while (!edmpos.IsNull)
             {
-                var referenceTest = refTree.GetNextChild(edmpos);
-                refTree = referenceTest;
-                if (!filesVers.ContainsKey(referenceTest.FoundPath))
+                var childRef = refTree.GetNextChild(edmpos);
+                refTree = childRef;
+                if (!filesVers.ContainsKey(childRef.FoundPath))
                 {
-                    filesVers[referenceTest.FoundPath] = refTree.VersionRef;
+                    filesVers[childRef.FoundPath] = refTree.VersionRef;
                 }
             }
             bRet = true;
@@ -579,17 +579,17 @@ namespace SpEpdmUtils
             }
             IEdmFile5 aFile = null;
             IEdmFolder5 aFolder = null;
-            bool mTestProp = false;
-            for (int tt = 0; tt < 10; tt++)
+            bool lookupDone = false;
+            for (int attempt = 0; attempt < 10; attempt++)
             {
 
                 try
                 {
                     aFile = vault.GetFileFromPath(mainFile, out aFolder);
-                    mTestProp = true;
+                    lookupDone = true;
                 }
                 catch { }
-                if (mTestProp) break;
+                if (lookupDone) break;
                 Thread.Sleep(100);
             }
             if (aFile == null)
@@ -610,8 +610,8 @@ namespace SpEpdmUtils
             var edmpos = refTree.GetFirstChildPosition(ref configName, true, justThis, version);
             while (!edmpos.IsNull)
             {
-                var referenceTest = (IEdmReference9)refTree.GetNextChild(edmpos);
-                var refConfigName = referenceTest.RefConfiguration;
+                var childRef = (IEdmReference9)refTree.GetNextChild(edmpos);
+                var refConfigName = childRef.RefConfiguration;
                 // The reference configuration "@" is stored as null. A later reference to the same
                 // path can then overwrite it with a named configuration, but never the other way
                 // round.
@@ -619,10 +619,10 @@ namespace SpEpdmUtils
                 {
                     refConfigName = null;
                 }
-                if (!filesInConfigs.ContainsKey(referenceTest.FoundPath) ||
-                    filesInConfigs[referenceTest.FoundPath] == null)
+                if (!filesInConfigs.ContainsKey(childRef.FoundPath) ||
+                    filesInConfigs[childRef.FoundPath] == null)
                 {
-                    filesInConfigs[referenceTest.FoundPath] = refConfigName;
+                    filesInConfigs[childRef.FoundPath] = refConfigName;
                 }
             }
             bRet = true;
@@ -679,18 +679,18 @@ namespace SpEpdmUtils
 
             IEdmFile5 aFile = null;
             IEdmFolder5 aFolder = null;
-            bool mTestProp = false;
+            bool lookupDone = false;
 
-            for (int tt = 0; tt < 10; tt++)
+            for (int attempt = 0; attempt < 10; attempt++)
             {
 
                 try
                 {
                     aFile = vault.GetFileFromPath(filePath, out aFolder);
-                    mTestProp = true;
+                    lookupDone = true;
                 }
                 catch { }
-                if (mTestProp) break;
+                if (lookupDone) break;
                 Thread.Sleep(100);
             }
 
@@ -746,8 +746,8 @@ namespace SpEpdmUtils
 
             while (!edmpos.IsNull)
             {
-                var referenceTest = edmRef.GetNextChild(edmpos);
-                edmRef = referenceTest;
+                var childRef = edmRef.GetNextChild(edmpos);
+                edmRef = childRef;
 
                 fileName = "";
                 filePath = "";
@@ -786,18 +786,18 @@ namespace SpEpdmUtils
             refFilesList = new List<string>();
             IEdmFile5 aFile = null;
             IEdmFolder5 aFolder = null;
-            bool mTestProp = false;
+            bool lookupDone = false;
 
-            for (int tt = 0; tt < 10; tt++)
+            for (int attempt = 0; attempt < 10; attempt++)
             {
 
                 try
                 {
                     aFile = vault.GetFileFromPath(mainFile, out aFolder);
-                    mTestProp = true;
+                    lookupDone = true;
                 }
                 catch { }
-                if (mTestProp) break;
+                if (lookupDone) break;
                 Thread.Sleep(100);
             }
             if (aFile == null)
@@ -852,18 +852,18 @@ namespace SpEpdmUtils
 
             IEdmFile5 aFile = null;
             IEdmFolder5 aFolder = null;
-            bool mTestProp = false;
+            bool lookupDone = false;
 
-            for (int tt = 0; tt < 10; tt++)
+            for (int attempt = 0; attempt < 10; attempt++)
             {
 
                 try
                 {
                     aFile = vault.GetFileFromPath(mainFile, out aFolder);
-                    mTestProp = true;
+                    lookupDone = true;
                 }
                 catch { }
-                if (mTestProp) break;
+                if (lookupDone) break;
                 Thread.Sleep(100);
             }
 
@@ -948,11 +948,11 @@ namespace SpEpdmUtils
 
             while (!edmpos.IsNull)
             {
-                var referenceTest = edmRef.GetNextChild(edmpos);
-                edmRef = referenceTest;
+                var childRef = edmRef.GetNextChild(edmpos);
+                edmRef = childRef;
                 // The recursion has no depth limit of its own. checkedFiles only stops the parent
                 // scan from repeating, not the walk down into children.
-                getFileReferences(referenceTest, ref filesVers, ebene + 1, ref justDrw, sText, ref checkedFiles, newestVersion);
+                getFileReferences(childRef, ref filesVers, ebene + 1, ref justDrw, sText, ref checkedFiles, newestVersion);
             }
             bret = true;
             return bret;
@@ -1003,14 +1003,14 @@ namespace SpEpdmUtils
 
             while (!edmpos.IsNull)
             {
-                var referenceTest = edmRef.GetNextParent(edmpos);
-                edmRef = referenceTest;
+                var parentRef = edmRef.GetNextParent(edmpos);
+                edmRef = parentRef;
                 filePath = "";
                 fileName = "";
 
 
                 // get filepath from edmRef
-                if (!this.GetFilePathFromEdmRef(ref referenceTest, out fileName, out filePath))
+                if (!this.GetFilePathFromEdmRef(ref parentRef, out fileName, out filePath))
                 {
                     continue;
                 }
@@ -1024,9 +1024,9 @@ namespace SpEpdmUtils
                 // caller passes ebene by value, so this only changes justThisRef in the caller
                 // when it reaches 0.
                 ebene = parentEbene;
-                if (!filesVers.ContainsKey(referenceTest.FoundPath))
+                if (!filesVers.ContainsKey(parentRef.FoundPath))
                 {
-                    filesVers[referenceTest.FoundPath] = edmRef.VersionRef;
+                    filesVers[parentRef.FoundPath] = edmRef.VersionRef;
                 }
             }
             bRet = true;
